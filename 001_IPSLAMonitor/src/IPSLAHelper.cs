@@ -89,7 +89,9 @@ namespace IPSLAMonitor
         mplsLspUnreachable = 18,
         mplsLspMalformedReq = 19,
         mplsLspReachButNotFEC = 20,
-        operationNonExistent = 21
+        operationNonExistent = 21,
+        // Not sent by routers: RefreshResults records a result that does not parse as a number.
+        corrupted = 100
     }
     /// <summary>
     /// FALSE is 2, not 0, so a plain int-to-bool test or a bool cast would read FALSE as true;
@@ -99,6 +101,23 @@ namespace IPSLAMonitor
     {
       TRUE=1,
       FALSE=2
+    }
+    /// <summary>
+    /// RowStatus values of rttMonCtrlAdminStatus.
+    /// </summary>
+    public enum enumState
+    {
+        createAndGo = 4,
+        destroy = 6
+    }
+    /// <summary>
+    /// Whether an operation is still tracked on the router, as far as the program knows.
+    /// </summary>
+    public enum OPStatus
+    {
+        ok,
+        failed,
+        nonexistent
     }
 
 }
