@@ -113,7 +113,7 @@ namespace IPSLAMonitor
             BaseOperation bo;
             switch (op.OperationType)
             {
-                case IPSLAOperation.enumType.UdpEcho:
+                case IPSLAOperation.enumType.udpEcho:
                     {
                         var controlsByOpType = _udpEchoOperations;                        
                         var control = new UDPEchoOperation(op as IPSLAUdpEchoOperation);
@@ -123,7 +123,7 @@ namespace IPSLAMonitor
                         _udpEchoOperations.Visible = true;
                         break;
                     }
-                case IPSLAOperation.enumType.IcmpEcho:
+                case IPSLAOperation.enumType.icmpEcho:
                     {
                         var controlsByOpType = _icmpEchoOperations;
                         var control = new ICMPEchoOperation(op as IPSLAIcmpEchoOperation);
@@ -133,7 +133,7 @@ namespace IPSLAMonitor
                         _icmpEchoOperations.Visible = true;
                         break;
                     }
-                case IPSLAOperation.enumType.TcpConnect:
+                case IPSLAOperation.enumType.tcp:
                     {
                         var controlsByOpType = _tcpConnectOperations;
                         var control = new TCPConnectOperation(op as IPSLATcpOperation);
@@ -143,7 +143,7 @@ namespace IPSLAMonitor
                         _tcpConnectOperations.Visible = true;
                         break;
                     }
-                case IPSLAOperation.enumType.DnsResolution:
+                case IPSLAOperation.enumType.dns:
                     {
                         var controlsByOpType = _dnsResolutionOperations;
                         var control = new DNSResolutionOperation(op as IPSLADnsOperation);
@@ -153,7 +153,7 @@ namespace IPSLAMonitor
                         _dnsResolutionOperations.Visible = true;
                         break;
                     }
-                case IPSLAOperation.enumType.Http:
+                case IPSLAOperation.enumType.http:
                     {
                         var controlsByOpType = _httpOperations;
                         var control = new HTTPOperation(op as IPSLAHttpOperation);
@@ -450,7 +450,7 @@ namespace IPSLAMonitor
                RegistryKey key = localKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", false);
 
                 // the Name (first) parameter is the application name 
-                return (null != key.GetValue("ValteMexIPSLAMonitor"));
+                return (null != key && null != key.GetValue("ValteMexIPSLAMonitor"));
             }
             catch (UnauthorizedAccessException e)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinScrollBar;
-using IPSLAHelper;
 
 
 namespace IPSLAMonitor.UIControls
@@ -35,13 +34,13 @@ namespace IPSLAMonitor.UIControls
             Infragistics.Win.UltraWinScrollBar.ScrollBarLook scrollBarLook1 = new Infragistics.Win.UltraWinScrollBar.ScrollBarLook();
             Infragistics.Win.Appearance appearance20 = new Infragistics.Win.Appearance();
             this.titleTxt = new System.Windows.Forms.Label();
-            this.pnlContainer = new IPSLAMonitor.UIControls.DoubleBufferPanel();
-            this.pnlContentsWrapper = new IPSLAMonitor.UIControls.DoubleBufferPanel();
-            this.pnlContents = new IPSLAMonitor.UIControls.DoubleBufferPanel();
-            this.mktButton = new IPSLAMonitor.UIControls.FreeToolImageButton();
+            this.pnlContainer = new IPSLAMonitor.DoubleBufferPanel();
+            this.pnlContentsWrapper = new IPSLAMonitor.DoubleBufferPanel();
+            this.pnlContents = new IPSLAMonitor.DoubleBufferPanel();
+            this.mktButton = new IPSLAMonitor.FreeToolImageButton();
             this.ultraScrollBar = new Infragistics.Win.UltraWinScrollBar.UltraScrollBar();
             this.statusPic = new System.Windows.Forms.PictureBox();
-            this.toggleBtn = new IPSLAMonitor.UIControls.FreeToolImageButton();
+            this.toggleBtn = new IPSLAMonitor.FreeToolImageButton();
             this.pnlContainer.SuspendLayout();
             this.pnlContentsWrapper.SuspendLayout();
             this.pnlContents.SuspendLayout();

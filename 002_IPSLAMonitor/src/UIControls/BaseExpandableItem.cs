@@ -6,7 +6,6 @@ using Infragistics.Win;
 using System.ComponentModel;
 using System.Collections.Generic;
 using IPSLAMonitor.UIControls;
-using IPSLAHelper;
 
 namespace IPSLAMonitor.UIControls
 {

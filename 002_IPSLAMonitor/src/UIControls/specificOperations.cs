@@ -121,4 +121,21 @@ namespace IPSLAMonitor.UIControls {
 
         #endregion
     }
+
+    /// <summary>
+    /// UI class for HTTP operation
+    /// </summary>
+    public class HTTPOperation : BaseOperation {
+        public HTTPOperation(IPSLAHttpOperation op) : base(op) { }
+
+        #region (public) property overrides
+        public override int WarnThreshold {
+            get { return settings.Default.HTTP_Warn; }
+        }
+
+        public override int CriticalThreshold {
+            get { return settings.Default.HTTP_Crit; }
+        }
+        #endregion
+    }
 }
