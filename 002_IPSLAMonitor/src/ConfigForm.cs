@@ -89,6 +89,8 @@ namespace IPSLAMonitor
         private void FillOperationsList()
         {
             operationsList.Items.Clear();
+            // Mono raises no SelectedIndexChanged for the cleared selection.
+            changeButton.Enabled = removeButton.Enabled = false;
             foreach (IPSLAOperation op in HostOperations())
             {
                 ListViewItem item = new ListViewItem(new string[] {
