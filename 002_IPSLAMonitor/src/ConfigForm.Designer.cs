@@ -272,7 +272,7 @@ namespace IPSLAMonitor
         internal System.Windows.Forms.Button removeButton;
         private System.Windows.Forms.Button exportButton;
         internal System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.Button cancelButton;
+        internal System.Windows.Forms.Button cancelButton;
         internal System.Windows.Forms.ErrorProvider errorProvider;
     }
 }

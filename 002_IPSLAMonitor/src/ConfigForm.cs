@@ -11,6 +11,7 @@ namespace IPSLAMonitor
     /// Edits the router's address and the window's transparency, and the router's operations: they
     /// are added, changed and removed on the router at once, and kept in the operations file. OK saves
     /// the address and transparency and marks the settings initialized; Cancel leaves those unchanged.
+    /// Once the operations have changed, the dialog gives OK however it closes.
     /// </summary>
     internal partial class ConfigForm : Form
     {
@@ -21,6 +22,7 @@ namespace IPSLAMonitor
 
         private IPSLAOperations ops = new IPSLAOperations();
         internal IPSLAUserControl editor;
+        private bool operationsChanged;
 
         public ConfigForm(MainForm mainForm)
         {
@@ -173,6 +175,7 @@ namespace IPSLAMonitor
         private void SaveOperations()
         {
             ops.SaveOperationsToFile();
+            operationsChanged = true;
             FillOperationsList();
         }
 
@@ -237,6 +240,16 @@ namespace IPSLAMonitor
             {
                 new XmlSerializer(typeof(CustomPollers)).Serialize(file, document);
             }
+        }
+
+        /// <summary>
+        /// Add, Change and Remove reach the router and the file at once, so after any of them the main
+        /// window must rebuild its panels, however the dialog was closed.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            DialogResult result = base.ShowDialog();
+            return operationsChanged ? DialogResult.OK : result;
         }
 
         private void okButton_Click(object sender, EventArgs e)

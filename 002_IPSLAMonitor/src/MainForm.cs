@@ -361,6 +361,9 @@ namespace IPSLAMonitor
             if (poller != null)
                 poller.Stop(true);
 
+            // Under Mono a tray icon still shown at exit is removed later by its finalizer, through
+            // X11 after the message loop has ended, which hangs the process.
+            notifyIcon1.Visible = false;
             Application.Exit();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -85,10 +86,27 @@ namespace IPSLAMonitor.Tests
                 Assert.True(after.RefreshResults());
                 Assert.Equal(RttResponseSense.ok, after.OperationResult);
 
-                form.operationsList.Items[0].Selected = true;
-                form.removeButton.PerformClick();
+                // Removed in the dialog as the main window opens it, then Cancel: the dialog still gives
+                // OK, for the main window to drop the operation, and the settings stay.
+                int transparency = settings.Default.Transparency;
+                bool initialized = settings.Default.Initialized;
+                using (ConfigForm dialog = new ConfigForm(main))
+                using (Timer timer = new Timer { Interval = 100, Enabled = true })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        timer.Stop();
+                        dialog.operationsList.Items[0].Selected = true;
+                        dialog.removeButton.PerformClick();
+                        dialog.transparencyUpDown.Value = transparency == 60 ? 70 : 60;
+                        dialog.cancelButton.PerformClick();
+                    };
+                    Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                }
                 Assert.Empty(Saved());
                 Assert.DoesNotContain(after.IndexValue, after.GetOperationNumbers());
+                Assert.Equal(transparency, settings.Default.Transparency);
+                Assert.Equal(initialized, settings.Default.Initialized);
             }
             finally
             {

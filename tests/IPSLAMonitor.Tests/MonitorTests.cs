@@ -71,7 +71,9 @@ namespace IPSLAMonitor.Tests
         {
             settings.Default.TCPConnect_Warn = 100;
             settings.Default.TCPConnect_Crit = 300;
-            IPSLATcpOperation op = OperationTests.Tcp("status", 7);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            IPSLATcpOperation op = OperationTests.Tcp("status", ((IPEndPoint)listener.LocalEndpoint).Port);
             op.OperationResult = RttResponseSense.ok;
             op.RoundTripTime = 99;
             TCPConnectOperation control = new TCPConnectOperation(op);
@@ -84,19 +86,31 @@ namespace IPSLAMonitor.Tests
             control.UpdateOperation(op);
             Assert.Equal(StatusType.Critical, control.Status);
 
-            op.RoundTripTime = 1;
-            op.OperationStatus = OPStatus.nonexistent;
-            op.Error = "This operation does not exist on the router.";
-            control.UpdateOperation(op);
-            Assert.Equal(StatusType.Critical, control.Status);
-            Assert.Contains(Items(control), i => i is ErrorItem && ((ErrorItem)i).Description == op.Error);
+            // A read that fails shows Critical with its error, and the next good one OK again.
+            try
+            {
+                op.ConfigureOperationOnRouter();
+                op.SNMPCommunity = "public";
+                Assert.False(op.RefreshResults());
+                control.UpdateOperation(op);
+                Assert.Equal(StatusType.Critical, control.Status);
+                Assert.Contains(Items(control), i => i is ErrorItem && ((ErrorItem)i).Description == op.Error);
 
-            op.OperationStatus = OPStatus.ok;
-            op.OperationResult = RttResponseSense.tcpConnectTimeout;
-            op.Error = "";
+                op.SNMPCommunity = "private";
+                Assert.True(op.RefreshResults());
+                control.UpdateOperation(op);
+                Assert.Equal(StatusType.OK, control.Status);
+                Assert.DoesNotContain(Items(control), i => i is ErrorItem);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+
+            // Marked gone from the router when the file was loaded, it stays Critical.
+            op.OperationStatus = OPStatus.nonexistent;
             control.UpdateOperation(op);
             Assert.Equal(StatusType.Critical, control.Status);
-            Assert.DoesNotContain(Items(control), i => i is ErrorItem);
 
             // The type's panel shows the worst of its operations.
             IPSLATcpOperation other = OperationTests.Tcp("other", 7);
@@ -119,7 +133,9 @@ namespace IPSLAMonitor.Tests
 
             ops.AddRange(OperationTests.OneOfEachType(7));
             Assert.True(ops[2].ConfigureOperationOnRouter());
+            Assert.True(ops[0].ConfigureOperationOnRouter());
             ops.SaveOperationsToFile();
+            ops[0].RemoveOperationFromRouter();
 
             IPSLAOperations loaded = new IPSLAOperations();
             loaded.LoadOperationsFromFile();

@@ -59,7 +59,9 @@ namespace IPSLAMonitor.UIControls
             }
             UpdateAdditionalParameters(op);
 
-            if (op.OperationResult != RttResponseSense.ok || op.OperationStatus != OPStatus.ok)
+            // A failed read leaves OperationStatus failed after later good reads, which clear the
+            // error text; only the mark of an operation gone from the router stays Critical.
+            if (op.OperationResult != RttResponseSense.ok || !String.IsNullOrEmpty(error) || op.OperationStatus == OPStatus.nonexistent)
                 Status = StatusType.Critical;
             else if (op.RoundTripTime >= CriticalThreshold)
                 Status = StatusType.Critical;
