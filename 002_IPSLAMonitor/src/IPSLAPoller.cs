@@ -49,7 +49,10 @@ namespace IPSLAMonitor
 			pollingThread = new Thread(new ThreadStart(PollingLoop));
 			pollingThread.Name = "IPSLAPoller";
 			// The event is created before the thread starts, so the new loop never sees the
-			// previous, already signaled event.
+			// previous, already signaled event. No loop waits on the previous one any more.
+			if(stopEvent != null) {
+				stopEvent.Close();
+			}
 			stopEvent = new ManualResetEvent(false);
 			pollingThread.Start();
 		}
@@ -71,8 +74,10 @@ namespace IPSLAMonitor
 			}
 			
 			// With waitForExit false, the old thread may still be finishing its current poll after
-			// this returns.
-			pollingThread = null;
+			// this returns, so it is kept for the next Start to wait for.
+			if(waitForExit) {
+				pollingThread = null;
+			}
 		}
 		
 		/// <summary>

@@ -34,12 +34,12 @@ namespace IPSLAMonitor
             {
                 if (int.TryParse(tbPort.Text, out retval))
                 {
-                    if (retval >= 1 && retval < 65537)
+                    if (retval >= 1 && retval < 65536)
                     {
                         return retval;
                     }
                 }
-                this.SetError(tbPort, "Port value is invalid. The number should be between 1 and 65536.");
+                this.SetError(tbPort, "Port value is invalid. The number should be between 1 and 65535.");
                 return -1;
             }
 

@@ -28,6 +28,10 @@ namespace IPSLAMonitor
 
         private bool stayHidden;
 
+        // Set while the poller's error is shown. errorPanel.Visible reads false while the form is
+        // hidden in the tray, so the status check reads this instead.
+        private bool pollerError;
+
         public MainForm()
         {
             Application.EnableVisualStyles();
@@ -196,8 +200,9 @@ namespace IPSLAMonitor
             // when it is shown.
             errorLabel.Text = ex.Message;
             errorPanel.Visible = true;
-            // This must follow errorPanel.Visible = true, because the status check reads that flag
-            // to force Critical.
+            pollerError = true;
+            // This must follow pollerError = true, because the status check reads that flag to
+            // force Critical.
             UpdateGlobalStatus();
 
             HidePanels();
@@ -223,6 +228,7 @@ namespace IPSLAMonitor
             maincontentPanel.SuspendLayout();
 
             errorPanel.Visible = false;
+            pollerError = false;
 
             maincontentPanel.ResumeLayout();
         }
@@ -450,10 +456,11 @@ namespace IPSLAMonitor
                // The Run key is opened read-only. A denied read counts as not starting with
                // Windows.
                RegistryKey localKey = Registry.LocalMachine;
-               RegistryKey key = localKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", false);
-
-                // the Name (first) parameter is the application name 
-                return (null != key && null != key.GetValue("ValteMexIPSLAMonitor"));
+               using (RegistryKey key = localKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\", false))
+               {
+                   // the Name (first) parameter is the application name 
+                   return (null != key && null != key.GetValue("ValteMexIPSLAMonitor"));
+               }
             }
             catch (UnauthorizedAccessException e)
             {
@@ -495,6 +502,7 @@ namespace IPSLAMonitor
                         // ignore it since it might not be enabled yet
                     }
                 }
+                key.Close();
             }
             catch (UnauthorizedAccessException e)
             {
@@ -723,9 +731,9 @@ namespace IPSLAMonitor
             // at once, and Warning outranks OK regardless of order.
             var agg = StatusType.Unknown;
 
-            // An error from the poller overrides every panel status. Callers must make errorPanel
-            // visible before calling this.
-            if (errorPanel.Visible)
+            // An error from the poller overrides every panel status. Callers must set pollerError
+            // before calling this.
+            if (pollerError)
             {
                 agg = StatusType.Critical;
             }
@@ -780,8 +788,10 @@ namespace IPSLAMonitor
         {
             // Measuring at the label's width wraps the text, so the height grows with long
             // messages.
-            int prefer = (int)errorLabel.CreateGraphics().MeasureString(errorLabel.Text, errorLabel.Font,
+            Graphics labelGraphics = errorLabel.CreateGraphics();
+            int prefer = (int)labelGraphics.MeasureString(errorLabel.Text, errorLabel.Font,
                 errorLabel.Width).Height;
+            labelGraphics.Dispose();
 
             errorLabel.Height = prefer;
             // The panel is at least as tall as the error icon, plus 3 px slack and the panel
@@ -809,9 +819,12 @@ namespace IPSLAMonitor
 
             var sb = new SolidBrush(Color.FromArgb(51, 91, 100));
             g.FillRectangle(sb, 0, topBorder, pn.Width, bottomBorder - topBorder);
+            sb.Dispose();
 
-            g.DrawLine(new Pen(Color.FromArgb(100, 119, 122)), 0, topBorder, pn.Width, topBorder);
-            g.DrawLine(new Pen(Color.FromArgb(100, 119, 122)), 0, bottomBorder, pn.Width, bottomBorder);
+            Pen border = new Pen(Color.FromArgb(100, 119, 122));
+            g.DrawLine(border, 0, topBorder, pn.Width, topBorder);
+            g.DrawLine(border, 0, bottomBorder, pn.Width, bottomBorder);
+            border.Dispose();
         }
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)

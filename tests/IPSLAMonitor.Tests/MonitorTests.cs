@@ -44,6 +44,12 @@ namespace IPSLAMonitor.Tests
 
             using (MainForm form = new MainForm())
             {
+                // A polling error while the window is hidden in the tray still turns the tray icon red.
+                MethodInfo onError = typeof(MainForm).GetMethod("OnPollerError", BindingFlags.NonPublic | BindingFlags.Instance);
+                onError.Invoke(form, new object[] { new Exception("no answer") });
+                Assert.Equal(Properties.Resources.sw_status_icon_red.ToBitmap().GetPixel(8, 8),
+                    Field<NotifyIcon>(form, "notifyIcon1").Icon.ToBitmap().GetPixel(8, 8));
+
                 MethodInfo onReady = typeof(MainForm).GetMethod("OnIPSLAReady", BindingFlags.NonPublic | BindingFlags.Instance);
                 onReady.Invoke(form, new object[] { context });
 
@@ -121,6 +127,23 @@ namespace IPSLAMonitor.Tests
             Assert.Equal(StatusType.Warning, panel.Status);
             panel.Add(control);
             Assert.Equal(StatusType.Critical, panel.Status);
+            panel.Remove(control);
+            Assert.Equal(StatusType.Warning, panel.Status);
+
+            // Updated while the window is hidden in the tray, an operation shows all its lines
+            // again, in a panel of the same size, when the window is shown.
+            panel.Add(control);
+            using (Form window = new Form())
+            {
+                window.Controls.Add(panel);
+                window.Show();
+                panel.Expanded = true;
+                int[] shown = { panel.Height, panel.pnlContainer.Height, control.Height };
+                window.Hide();
+                control.UpdateOperation(op);
+                window.Show();
+                Assert.Equal(shown, new[] { panel.Height, panel.pnlContainer.Height, control.Height });
+            }
         }
 
         [Fact]
@@ -184,6 +207,19 @@ namespace IPSLAMonitor.Tests
 
                 delivered.ops.stopEvent = new ManualResetEvent(true);
                 Assert.Throws<StopPollingException>(() => delivered.ops.RefreshResults());
+
+                // Stopped without waiting while a report runs, then started again: the old loop
+                // ends before the new one starts.
+                Thread first = null;
+                ManualResetEvent reporting = new ManualResetEvent(false);
+                IPSLAPoller restarted = new IPSLAPoller(new DirectInvoke(), c => {
+                    if (first == null) { first = Thread.CurrentThread; reporting.Set(); Thread.Sleep(1000); } }, e => { });
+                restarted.Start();
+                Assert.True(reporting.WaitOne(TimeSpan.FromSeconds(20)));
+                restarted.Stop(false);
+                restarted.Start();
+                Assert.False(first.IsAlive);
+                restarted.Stop(true);
             }
             finally
             {

@@ -240,6 +240,16 @@ namespace IPSLAMonitor.UIControls
         {
             _Items.Remove(item);
             pnlContents.Controls.Remove(item);
+
+            item.StatusChanged -= new EventHandler(item_StatusChanged);
+            if (item is BaseExpandableItem)
+            {
+                BaseExpandableItem ei = item as BaseExpandableItem;
+                ei.ExpandedChanged -= new EventHandler(childItem_ExpandedChanged);
+                ei.SizeChanged -= new EventHandler(childItem_SizeChanged);
+            }
+            CalculateRollupStatus();
+
             RefreshControl();
         }
         #endregion
@@ -290,19 +300,23 @@ namespace IPSLAMonitor.UIControls
                 {
                     ultraScrollBar.Visible = false;
                     // When the content fits, pnlContents shrinks back from any earlier scroll
-                    // height to the container's inner height.
+                    // height to the container's inner height, and scrolls back to the top.
                     if (_panelExpanded && pnlContents.Height > pnlContainer.Height)
+                    {
                         pnlContents.Height = pnlContainer.Height - pnlContainer.Padding.Top - pnlContainer.Padding.Bottom;
+                        pnlContents.Top = ultraScrollBar.Value = 0;
+                    }
                 }
             }
             else
             {
                 ultraScrollBar.Visible = false;
                 // In grow mode the container is sized to hold all content, and the control's own
-                // height is then derived from it.
+                // height is derived from the same content. The control is sized first: the
+                // container is anchored to its bottom and would otherwise move by the change again.
+                SizeToContents();
                 if (Expanded)
                     pnlContainer.Height = iContentHeight + pnlContainer.Padding.Top + pnlContainer.Padding.Bottom;
-                SizeToContents();
             }
 
             RefreshRollupStatus();

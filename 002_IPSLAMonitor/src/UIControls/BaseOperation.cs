@@ -27,6 +27,17 @@ namespace IPSLAMonitor.UIControls
             Add(_itemRoundTrip);
             SetupAdditionalParameters(op);
             UpdateOperation(op);
+            VisibleChanged += new EventHandler(BaseOperation_VisibleChanged);
+        }
+
+        /// <summary>
+        /// Items count as hidden while the window or the type's panel is hidden, so an update then
+        /// leaves only the title's height; it is recomputed when the operation shows again.
+        /// </summary>
+        private void BaseOperation_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+                RefreshControl();
         }
 
         /// <summary>Round-trip time in ms from which the operation shows Warning.</summary>

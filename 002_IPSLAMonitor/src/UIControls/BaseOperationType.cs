@@ -74,6 +74,7 @@ namespace IPSLAMonitor.UIControls
             rec.Width -= 1;
             g.DrawLine(border, rec.Left, rec.Top, rec.Right, rec.Top);
             g.DrawLine(border, rec.Left, rec.Bottom, rec.Right, rec.Bottom);
+            border.Dispose();
         }
 
         private void BaseOperationType_ExpandedChanged(object sender, EventArgs e)
@@ -83,7 +84,7 @@ namespace IPSLAMonitor.UIControls
         {
             Clear();
             Expanded = false;
-            // Clear does not recompute the rollup, so the status is reset to Unknown explicitly.
+            // With no operations left the rollup is Unknown; the status is also set here.
             Status = StatusType.Unknown;
         }
 

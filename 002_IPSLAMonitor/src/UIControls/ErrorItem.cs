@@ -38,6 +38,7 @@ namespace IPSLAMonitor.UIControls
         {
             Graphics errorGraphics = this.CreateGraphics();
             SizeF descriptionSize = errorGraphics.MeasureString(itemDescription.Text, itemDescription.Font, itemDescription.Width);
+            errorGraphics.Dispose();
             // Height is the wrapped text height rounded up plus 5 pixels, e.g. 31.2 gives 37.
             // Setting it raises SizeChanged again, but the same width yields the same height, so
             // it settles.
