@@ -691,8 +691,10 @@ namespace IPSLAMonitor
             agent.Send(req);
 
             // Resetting to -1 makes the next configure look up a fresh slot instead of reusing the
-            // destroyed one.
+            // destroyed one. Validate then sends nothing and returns the stored result, so that
+            // is cleared too.
             IndexValue = -1;
+            mbValid = false;
 
             return true;
         }

@@ -76,8 +76,8 @@ namespace IPSLAMonitor
         {
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.2.1.8." + IndexValue.ToString());
             os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.Integer32;
-            // 2 enables the control, and 1 would disable it.
-            os.Value = 2;   // this will never change, if 1 it's off, if 2 it's on
+            // A TruthValue: 1 (true) enables the control, and 2 (false) would disable it.
+            os.Value = 1;   // this will never change, if 1 it's on, if 2 it's off
             return os;
         }
 
