@@ -332,7 +332,8 @@ namespace IPSLAMonitor
                 LaunchConfigDlg();
                 if (!settings.Default.Initialized)
                 {
-                    Application.Exit();
+                    // Cancel in LaunchConfigDlg has started the poller; Exit stops it and hides the tray icon.
+                    exitToolStripMenuItem_Click(sender, e);
                     return;
                 }
             }
