@@ -12,8 +12,8 @@ namespace IPSLAMonitor
         public IPSLADnsOperation()
         {
             mOpType = enumType.dns;
-            mAdminType = 8;
-            mAdminProtocol = 26;
+            mAdminType = (int)RttMonRttType.dns;
+            mAdminProtocol = (int)RttMonProtocol.dnsAppl;
         }
 
         //

@@ -10,8 +10,8 @@ namespace IPSLAMonitor
         public IPSLAHttpOperation()
         {
             mOpType = enumType.http;
-            mAdminType = 7;
-            mAdminProtocol = 25;
+            mAdminType = (int)RttMonRttType.http;
+            mAdminProtocol = (int)RttMonProtocol.httpAppl;
         }
 
         public string URL

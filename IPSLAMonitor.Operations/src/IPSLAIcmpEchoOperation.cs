@@ -11,8 +11,8 @@ namespace IPSLAMonitor
         public IPSLAIcmpEchoOperation()
         {
             mOpType = enumType.icmpEcho;
-            mAdminType = 1;
-            mAdminProtocol = 2;
+            mAdminType = (int)RttMonRttType.echo;
+            mAdminProtocol = (int)RttMonProtocol.ipIcmpEcho;
         }
 
         public string TargetAddress

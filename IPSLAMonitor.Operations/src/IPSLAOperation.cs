@@ -383,7 +383,7 @@ namespace IPSLAMonitor
         {
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.10." + IndexValue.ToString());
             os.ValueType = ValueType.Integer32;
-            os.Value = 1;
+            os.Value = (int)TruthValue.TRUE;
             return os;
         }
 
@@ -794,7 +794,7 @@ namespace IPSLAMonitor
                 // We have a response, but the result shows
                 // the operation is non existent so we return
                 // false
-                if ((int)response.OIDs[0].ValueType == 129)
+                if (response.OIDs[0].ValueType == ValueType.NoSuchInstance)
                 {
                     this.Error = "This operation does not exist on the router.";
                     this.OperationStatus = OPStatus.nonexistent;

@@ -12,8 +12,8 @@ namespace IPSLAMonitor
         public IPSLATcpOperation()
   {
       mOpType = enumType.tcp;
-            mAdminType = 6;
-            mAdminProtocol = 24;
+            mAdminType = (int)RttMonRttType.tcpConnect;
+            mAdminProtocol = (int)RttMonProtocol.ipTcpConn;
   }
 
         public string TargetAddress
@@ -77,7 +77,7 @@ namespace IPSLAMonitor
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.2.1.8." + IndexValue.ToString());
             os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.Integer32;
             // A TruthValue: 1 (true) enables the control, and 2 (false) would disable it.
-            os.Value = 1;   // this will never change, if 1 it's on, if 2 it's off
+            os.Value = (int)TruthValue.TRUE;   // this will never change, if 1 it's on, if 2 it's off
             return os;
         }
 
@@ -97,9 +97,9 @@ namespace IPSLAMonitor
             req.OIDs.Add(this.SetupTargetPort());
 
             // Turn the operation on.
-            // 2 is enable, this will never change so
+            // True is enable, this will never change so
             // it's safe to put it here.
-            // (the possible values are 1 - disabled, 2 - enabled)
+            // (the possible values are 1 - enabled, 2 - disabled)
             req.OIDs.Add(this.SetupControlEnable());
 
             // Finally set the schedule

@@ -12,8 +12,8 @@ namespace IPSLAMonitor
         public IPSLAUdpEchoOperation()
         {
             mOpType = enumType.udpEcho;
-            mAdminType = 5;
-            mAdminProtocol = 3;
+            mAdminType = (int)RttMonRttType.udpEcho;
+            mAdminProtocol = (int)RttMonProtocol.ipUdpEchoAppl;
         }
 
         public string TargetAddress
