@@ -40,7 +40,6 @@ namespace IPSLAMonitor
 
         public void Dispose()
         {
-            return;
         }
 
         /// <summary>
@@ -341,7 +340,7 @@ namespace IPSLAMonitor
         private OID SetupOperationName()
         {
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.2." + IndexValue.ToString());
-            os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.OctetString;
+            os.ValueType = ValueType.OctetString;
             // This prefix has to match the name Validate compares against.
             os.Value = "SW_IpSla_FreeTool_" + OperationName;
             return os;
@@ -355,7 +354,7 @@ namespace IPSLAMonitor
         protected OID SetupOperationStatus()
         {
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.9." + IndexValue.ToString());
-            os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.Integer32;
+            os.ValueType = ValueType.Integer32;
             os.Value = State;
             return os;
         }
@@ -368,7 +367,7 @@ namespace IPSLAMonitor
         private OID SetupAdminType()
         {
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.4." + IndexValue.ToString());
-            os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.Integer32;
+            os.ValueType = ValueType.Integer32;
             os.Value = AdminType;
             return os;
         }
@@ -562,9 +561,9 @@ namespace IPSLAMonitor
         // Get the specific Agent.
         //
         //
-        protected Agent GetAgent(string AgentType)
+        protected Agent GetAgent(string agentType)
         {
-            return SNMPHelper.GetAgent(AgentType, this);
+            return SNMPHelper.GetAgent(agentType, this);
         }
 
         //
@@ -573,20 +572,16 @@ namespace IPSLAMonitor
         //
         protected int GenerateUnusedNumber()
         {
-            List<int> mCrazy = new List<int>();
-
-            mCrazy = GetOperationNumbers();
+            List<int> numbers = GetOperationNumbers();
 
             // hmm, it didn't find anything so return 1
-            if (mCrazy.Count == 0) return 1;
+            if (numbers.Count == 0) return 1;
 
-            mCrazy.Sort();
+            numbers.Sort();
 
             // The new number is one past the highest in use, not the first gap. For operations 3,
             // 7 and 12 this gives 13.
-            int result = mCrazy[mCrazy.Count - 1];
-
-            return result + 1;
+            return numbers[numbers.Count - 1] + 1;
 
         }
 
@@ -610,7 +605,6 @@ namespace IPSLAMonitor
             Response response;
 
             while(true) {
-                response = null;
               // Each GetNext reply holds the next instance after the OID sent, so the loop walks
               // the status column one row at a time until it leaves the column.
               response = agent.Send(request);
@@ -622,11 +616,10 @@ namespace IPSLAMonitor
               {
                   // A returned OID outside the status column means the walk has passed the last
                   // operation, so the numbers gathered so far are final.
-                  if ((o.OIDString + ".").StartsWith(("1.3.6.1.4.1.9.9.42.1.2.1.1.9").TrimEnd('.') + "."))
+                  if ((o.OIDString + ".").StartsWith("1.3.6.1.4.1.9.9.42.1.2.1.1.9."))
                  {
-                     int[] result1 = GetNumbersFromOid(o.OIDString);
-                     int ndx = result1[result1.Length - 1];
-                     result.Add(ndx);
+                     int[] numbers = GetNumbersFromOid(o.OIDString);
+                     result.Add(numbers[numbers.Length - 1]);
                   }
                  else
                       return result;
@@ -682,7 +675,7 @@ namespace IPSLAMonitor
         {
             Request req = new Request(RequestType.Set);
             OID os = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.9." + IndexValue.ToString());
-            os.ValueType = SolarWinds.Common.SnmpNet.Voip.ValueType.Integer32;
+            os.ValueType = ValueType.Integer32;
             os.Value = (int) enumState.destroy;
             req.OIDs.Add(os);
             
@@ -732,7 +725,7 @@ namespace IPSLAMonitor
                  {
                      Request req = new Request(RequestType.Get);
                      OID oid = new OID("1.3.6.1.4.1.9.9.42.1.2.1.1.2." + IndexValue.ToString());
-                     string OpName = "SW_IpSla_FreeTool_" + OperationName;
+                     string opName = "SW_IpSla_FreeTool_" + OperationName;
                      req.OIDs.Add(oid);
 
                      Agent agent = GetAgent();
@@ -745,7 +738,7 @@ namespace IPSLAMonitor
                          // The operation counts as present only if the name read back matches the
                          // prefixed name written at creation. A slot reused by another operation
                          // fails this check.
-                         mbValid = (value == OpName);
+                         mbValid = (value == opName);
                      }
                      else
                      {

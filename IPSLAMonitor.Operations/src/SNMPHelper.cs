@@ -20,11 +20,11 @@ namespace IPSLAMonitor
             mCtrl.Dispose();
         }
 
-        public static Agent GetAgent(string AgentType, IPSLAOperation op)
+        public static Agent GetAgent(string agentType, IPSLAOperation op)
         {
             // The same community string is passed for both read and write. SNMP v2 is used on port
             // 161.
-            Agent a = mCtrl.GetNamedSnmpAgent(AgentType, op.HostIPAddress, op.SNMPCommunity, op.SNMPCommunity);
+            Agent a = mCtrl.GetNamedSnmpAgent(agentType, op.HostIPAddress, op.SNMPCommunity, op.SNMPCommunity);
             a.Version = 2;
             a.Port = 161;
             return a;
