@@ -28,11 +28,11 @@ namespace IPSLAMonitor
             this.topMosttoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.minimizeOnStartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.startupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.editConfigurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exerrorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.maincontentPanel = new IPSLAMonitor.DoubleBufferPanel();
             this.loadingPanel = new IPSLAMonitor.DoubleBufferPanel();
             this.loadingLabel = new System.Windows.Forms.Label();
@@ -53,7 +53,7 @@ namespace IPSLAMonitor
             this.footerPanel = new IPSLAMonitor.DoubleBufferPanel();
             this.mktButton = new IPSLAMonitor.FreeToolImageButton();
             this.contextMenuStrip1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.exerrorProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.maincontentPanel.SuspendLayout();
             this.loadingPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.loadingImage)).BeginInit();
@@ -86,9 +86,9 @@ namespace IPSLAMonitor
             this.restoreMenuItem,
             this.toolStripSeparator1,
             this.optionsToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.editConfigurationToolStripMenuItem,
             this.aboutToolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.toolStripSeparator2,
             this.exitToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(261, 126);
@@ -146,12 +146,12 @@ namespace IPSLAMonitor
             this.startupMenuItem.Text = "Start When Windows Starts";
             this.startupMenuItem.CheckedChanged += new System.EventHandler(this.startupMenuItem_CheckedChanged);
             // 
-            // toolStripMenuItem1
+            // editConfigurationToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(260, 22);
-            this.toolStripMenuItem1.Text = "Edit configuration settings …";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.editConfigurationToolStripMenuItem.Name = "editConfigurationToolStripMenuItem";
+            this.editConfigurationToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.editConfigurationToolStripMenuItem.Text = "Edit configuration settings …";
+            this.editConfigurationToolStripMenuItem.Click += new System.EventHandler(this.editConfigurationToolStripMenuItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -160,10 +160,10 @@ namespace IPSLAMonitor
             this.aboutToolStripMenuItem.Text = "About ValteMex IP SLA Monitor...";
             this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // toolStripSeparator2
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(257, 6);
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(257, 6);
             // 
             // exitToolStripMenuItem
             // 
@@ -172,9 +172,9 @@ namespace IPSLAMonitor
             this.exitToolStripMenuItem.Text = "&Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // exerrorProvider
+            // errorProvider
             // 
-            this.exerrorProvider.ContainerControl = this;
+            this.errorProvider.ContainerControl = this;
             // 
             // maincontentPanel
             // 
@@ -456,7 +456,7 @@ namespace IPSLAMonitor
             this.VisibleChanged += new System.EventHandler(this.mainFrm_VisibleChanged);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.contextMenuStrip1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.exerrorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.maincontentPanel.ResumeLayout(false);
             this.loadingPanel.ResumeLayout(false);
             this.loadingPanel.PerformLayout();
@@ -480,17 +480,17 @@ namespace IPSLAMonitor
 
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.Label addrLabel;
         private System.Windows.Forms.PictureBox globalstatusPic;
         private DoubleBufferPanel maincontentPanel;
         private DoubleBufferPanel maincontentWrapper;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem editConfigurationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem restoreMenuItem;
-        private System.Windows.Forms.ErrorProvider exerrorProvider;
+        private System.Windows.Forms.ErrorProvider errorProvider;
         private DoubleBufferPanel headerPanel;
         private FreeToolImageButton minimizeButton;
         private FreeToolImageButton settingsButton;

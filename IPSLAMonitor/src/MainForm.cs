@@ -16,7 +16,7 @@ namespace IPSLAMonitor
         private object collectorLock = new object();
         private IPSLAPoller poller;
 
-        List<BaseOperationType> _OperationTypes;
+        List<BaseOperationType> _operationTypes;
 
         private Dictionary<string, BaseOperation> _operationMap = new Dictionary<string, BaseOperation>();
 
@@ -46,28 +46,28 @@ namespace IPSLAMonitor
                 stayHidden = true;
             }
 
-            _OperationTypes = new List<BaseOperationType>();
+            _operationTypes = new List<BaseOperationType>();
 
-            _OperationTypes.Add(_udpEchoOperations = new UDPEchoOperationType());
-            _OperationTypes.Add(_icmpEchoOperations = new ICMPEchoOperationType());
-            _OperationTypes.Add(_tcpConnectOperations = new TCPConnectOperationType());
-            _OperationTypes.Add(_dnsResolutionOperations = new DNSResolutionOperationType());
-            _OperationTypes.Add(_httpOperations = new HTTPOperationType());
+            _operationTypes.Add(_udpEchoOperations = new UDPEchoOperationType());
+            _operationTypes.Add(_icmpEchoOperations = new ICMPEchoOperationType());
+            _operationTypes.Add(_tcpConnectOperations = new TCPConnectOperationType());
+            _operationTypes.Add(_dnsResolutionOperations = new DNSResolutionOperationType());
+            _operationTypes.Add(_httpOperations = new HTTPOperationType());
 
             maincontentPanel.SuspendLayout();
-            foreach (var z in _OperationTypes)
+            foreach (var operationType in _operationTypes)
             {
-                maincontentPanel.Controls.Add(z);
-                z.Dock = DockStyle.Top;
-                z.ExpandedChanged += Panel_ExpandedChanged;
+                maincontentPanel.Controls.Add(operationType);
+                operationType.Dock = DockStyle.Top;
+                operationType.ExpandedChanged += Panel_ExpandedChanged;
 
-                z.SizeChanged += Panel_SizeChanged;
-                z.StatusChanged += Panel_StatusChanged;
+                operationType.SizeChanged += Panel_SizeChanged;
+                operationType.StatusChanged += Panel_StatusChanged;
 
                 // Docked controls are laid out from the back of the z-order. Bringing each one to
                 // the front stacks the type panels below the header, error and loading panels, in
                 // list order.
-                z.BringToFront();
+                operationType.BringToFront();
             }
             maincontentPanel.ResumeLayout();
 
@@ -80,26 +80,25 @@ namespace IPSLAMonitor
             ClearError();
             ClearLoading();
 
-            string textout = @"";
-            textout = context.sampleTime.ToShortDateString() + " " + context.sampleTime.ToShortTimeString() + "\r\n";
-            foreach (IPSLAOperation z in context.ops)
+            string textout = context.sampleTime.ToShortDateString() + " " + context.sampleTime.ToShortTimeString() + "\r\n";
+            foreach (IPSLAOperation op in context.ops)
             {
                 // only display those that were requested for this host
-                if (z.HostIPAddress == settings.Default.HostAddr)
+                if (op.HostIPAddress == settings.Default.HostAddr)
                 {
-                    textout += z.OperationName + "(" + z.IndexValue + ") for " + z.GetTarget() + " returned " + z.OperationResult + " (" + z.RoundTripTime + ")" + "\r\n";
+                    textout += op.OperationName + "(" + op.IndexValue + ") for " + op.GetTarget() + " returned " + op.OperationResult + " (" + op.RoundTripTime + ")" + "\r\n";
 
                     BaseOperation o;
-                    // Each operation gets one control, keyed by z.Key. It is created on first
+                    // Each operation gets one control, keyed by op.Key. It is created on first
                     // sight and updated afterwards. ResetHost clears the map, so a new host
                     // rebuilds every control.
-                    if (_operationMap.TryGetValue(z.Key, out o))
+                    if (_operationMap.TryGetValue(op.Key, out o))
                     {
-                        o.UpdateOperation(z);
+                        o.UpdateOperation(op);
                     }
                     else
                     {
-                        _operationMap[z.Key] = CreateOperation(z);
+                        _operationMap[op.Key] = CreateOperation(op);
                     }
                 }
             }
@@ -119,50 +118,45 @@ namespace IPSLAMonitor
             {
                 case IPSLAOperation.enumType.udpEcho:
                     {
-                        var controlsByOpType = _udpEchoOperations;                        
                         var control = new UDPEchoOperation(op as IPSLAUdpEchoOperation);
                         bo = control;
-                        controlsByOpType.Add(control);
+                        _udpEchoOperations.Add(control);
 
                         _udpEchoOperations.Visible = true;
                         break;
                     }
                 case IPSLAOperation.enumType.icmpEcho:
                     {
-                        var controlsByOpType = _icmpEchoOperations;
                         var control = new ICMPEchoOperation(op as IPSLAIcmpEchoOperation);
                         bo = control;
-                        controlsByOpType.Add(control);
+                        _icmpEchoOperations.Add(control);
 
                         _icmpEchoOperations.Visible = true;
                         break;
                     }
                 case IPSLAOperation.enumType.tcp:
                     {
-                        var controlsByOpType = _tcpConnectOperations;
                         var control = new TCPConnectOperation(op as IPSLATcpOperation);
                         bo = control;
-                        controlsByOpType.Add(control);
+                        _tcpConnectOperations.Add(control);
 
                         _tcpConnectOperations.Visible = true;
                         break;
                     }
                 case IPSLAOperation.enumType.dns:
                     {
-                        var controlsByOpType = _dnsResolutionOperations;
                         var control = new DNSResolutionOperation(op as IPSLADnsOperation);
                         bo = control;
-                        controlsByOpType.Add(control);
+                        _dnsResolutionOperations.Add(control);
 
                         _dnsResolutionOperations.Visible = true;
                         break;
                     }
                 case IPSLAOperation.enumType.http:
                     {
-                        var controlsByOpType = _httpOperations;
                         var control = new HTTPOperation(op as IPSLAHttpOperation);
                         bo = control;
-                        controlsByOpType.Add(control);
+                        _httpOperations.Add(control);
 
                         _httpOperations.Visible = true;
                         break;
@@ -215,9 +209,9 @@ namespace IPSLAMonitor
 
         private void HidePanels()
         {
-            foreach (var z in _OperationTypes)
+            foreach (var operationType in _operationTypes)
             {
-                z.Visible = false;
+                operationType.Visible = false;
             }
 
             AutoSizeForm();
@@ -233,7 +227,7 @@ namespace IPSLAMonitor
             maincontentPanel.ResumeLayout();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void editConfigurationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LaunchConfigDlg();
         }
@@ -292,9 +286,9 @@ namespace IPSLAMonitor
             if (poller != null)
                 poller.Stop(true);
 
-            foreach (var z in _OperationTypes)
+            foreach (var operationType in _operationTypes)
             {
-                z.Reset();
+                operationType.Reset();
             }
 
             ClearError();
@@ -407,10 +401,10 @@ namespace IPSLAMonitor
         public void ConfigureTopMost()
         {
             // Null until the form named "MainForm" is open, and nothing is applied in that case.
-            Form MainFrm = Application.OpenForms["MainForm"];
-            if (MainFrm != null)
+            Form mainForm = Application.OpenForms["MainForm"];
+            if (mainForm != null)
             {
-                MainFrm.TopMost = settings.Default.TopMost;
+                mainForm.TopMost = settings.Default.TopMost;
             }
         }
 
@@ -418,22 +412,22 @@ namespace IPSLAMonitor
         {
             // OpenForms is searched by Name. It yields null before the main form is open, and then
             // only the flag below is updated.
-            Form MainFrm = Application.OpenForms["MainForm"];
-            Int32 trans = settings.Default.Transparency;
+            Form mainForm = Application.OpenForms["MainForm"];
+            int trans = settings.Default.Transparency;
             // Transparency is a percentage, where 100 means fully opaque. For example, 85 becomes
             // Opacity 0.85. TransparencyOn is set here but not saved.
-            if (trans.ToString().Equals("100") == false)
+            if (trans != 100)
             {
-                if (MainFrm != null)
+                if (mainForm != null)
                 {
-                    MainFrm.Opacity = double.Parse(settings.Default.Transparency.ToString()) / 100;
+                    mainForm.Opacity = trans / 100.0;
                 }
                 settings.Default.TransparencyOn = true;
             }
             else
             {
-                if (MainFrm != null)
-                    MainFrm.Opacity = 1.0f;
+                if (mainForm != null)
+                    mainForm.Opacity = 1.0f;
 
                 settings.Default.TransparencyOn = false;
             }
@@ -463,7 +457,7 @@ namespace IPSLAMonitor
                    return (null != key && null != key.GetValue("ValteMexIPSLAMonitor"));
                }
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
                 return false;
             }
@@ -486,7 +480,7 @@ namespace IPSLAMonitor
                         // the Name (first) parameter is the application name
                         key.SetValue("ValteMexIPSLAMonitor", "\"" + Application.ExecutablePath + "\"");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // ignore it
                     }
@@ -498,14 +492,14 @@ namespace IPSLAMonitor
                         // the Name (first) parameter is the application name
                         key.DeleteValue("ValteMexIPSLAMonitor");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // ignore it since it might not be enabled yet
                     }
                 }
                 key.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
                 // thrown if you attempt to write to HKEY_LOCAL_MACHINE due to lack of permissions
                 MessageBox.Show("You must run as Administrator to configure this application to run when Windows starts.",
@@ -584,10 +578,10 @@ namespace IPSLAMonitor
 
             // ideal inner size
             int ideal = maincontentPanel.Padding.Top + maincontentPanel.Padding.Bottom;
-            foreach (Control z in maincontentPanel.Controls)
+            foreach (Control control in maincontentPanel.Controls)
             {
-                if (z.Visible)
-                    ideal += z.Height;
+                if (control.Visible)
+                    ideal += control.Height;
             }
 
             SuspendLayout();
@@ -740,18 +734,18 @@ namespace IPSLAMonitor
             }
             else
             {
-                foreach (var z in _OperationTypes)
+                foreach (var operationType in _operationTypes)
                 {
-                    if (z.Status == StatusType.Critical)
+                    if (operationType.Status == StatusType.Critical)
                     {
                         agg = StatusType.Critical;
                         break;
                     }
-                    else if (z.Status == StatusType.Warning)
+                    else if (operationType.Status == StatusType.Warning)
                     {
                         agg = StatusType.Warning;
                     }
-                    else if (z.Status == StatusType.OK)
+                    else if (operationType.Status == StatusType.OK)
                     {
                         if (agg != StatusType.Warning)
                             agg = StatusType.OK;
