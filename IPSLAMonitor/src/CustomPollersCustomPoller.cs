@@ -1,5 +1,4 @@
 using System;
-using IPSLAMonitor;
 using System.Xml.Serialization;
 
 namespace IPSLAMonitor
@@ -122,8 +121,7 @@ namespace IPSLAMonitor
             {
                 CustomPollersCustomPollerEnumeration enumAdd = new CustomPollersCustomPollerEnumeration();
                 enumAdd.TextValue = (string)enumStrings.GetValue(i);
-                object enumObject = Enum.Format(enumType, enumValues.GetValue(i), "d");
-                enumAdd.RawValue = UInt32.Parse((string)(enumObject));
+                enumAdd.RawValue = UInt32.Parse(Enum.Format(enumType, enumValues.GetValue(i), "d"));
                 enumerationsField[i] = enumAdd;
             }
         }

@@ -147,9 +147,7 @@ namespace IPSLAMonitor
 		/// <returns>Populated context object.</returns>
 		private IPSLAPollingContext Poll(IPSLAPollingContext previous)
 		{			                		               
-			IPSLAPollingContext newValues = GetCurrentValues(previous);
-
-			return newValues;
+			return GetCurrentValues(previous);
 		}
 		        
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using Infragistics.Win;
 using System.ComponentModel;
 using System.Collections.Generic;
-using IPSLAMonitor.UIControls;
 
 namespace IPSLAMonitor.UIControls
 {

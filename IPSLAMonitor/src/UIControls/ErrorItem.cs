@@ -6,7 +6,7 @@ namespace IPSLAMonitor.UIControls
     /// <summary>
     /// Display an error message in the UI.
     /// </summary>
-    public class ErrorItem : IPSLAMonitor.UIControls.InfoItem
+    public class ErrorItem : InfoItem
     {
         public ErrorItem()
             : base()
